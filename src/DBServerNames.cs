@@ -4,7 +4,6 @@ namespace SQLColumnSearch
     using System.Collections.Generic;
     using System.IO;
     using System.Xml.Serialization;
-    using Configuration = SQLColumnSearch.Configuration;
 
     public class DBServerInfo
     {

@@ -208,6 +208,7 @@ namespace SQLColumnSearch
       this.Controls.Add(this.MainStatusStrip);
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.IsMdiContainer = true;
+      this.MainMenuStrip = this.MainMenu;
       this.Name = "MainForm";
       this.RootElement.ApplyShapeToControl = true;
       this.Text = "SQL Column Search";

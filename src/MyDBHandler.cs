@@ -9,10 +9,6 @@ using System.Linq;
 
 namespace SQLColumnSearch
 {
-    public delegate void StatusUpdatedDel();
-    public delegate void ConnectionChangedDel();
-    public delegate void DBSelectionChangedDel();
-    
     public class dbsHandler
     {
         /// <summary>
