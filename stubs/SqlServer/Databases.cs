@@ -57,14 +57,25 @@ namespace SqlServerStandIn
             }
         }
 
-        private static List<object[]> Rows(SqliteConnection db, string sql)
+        /// <summary>
+        /// Runs a query and reads all its rows; names, when given, receives the column names.
+        /// </summary>
+        public static List<object[]> Rows(SqliteConnection db, string sql, List<KeyValuePair<string, object>> parameters = null, List<string> names = null)
         {
             var rows = new List<object[]>();
             using (var command = db.CreateCommand())
             {
                 command.CommandText = sql;
+                foreach (var p in parameters ?? new List<KeyValuePair<string, object>>())
+                {
+                    command.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
+                }
                 using (var reader = command.ExecuteReader())
                 {
+                    for (int i = 0; names != null && i < reader.FieldCount; i++)
+                    {
+                        names.Add(reader.GetName(i));
+                    }
                     while (reader.Read())
                     {
                         var row = new object[reader.FieldCount];

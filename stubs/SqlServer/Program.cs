@@ -281,32 +281,12 @@ namespace SqlServerStandIn
                 return Error(911, 16, string.Format("Database '{0}' does not exist.", database));
             }
             var names = new List<string>();
-            var rows = new List<object[]>();
+            List<object[]> rows;
             try
             {
                 lock (db)
                 {
-                    using (var command = db.CreateCommand())
-                    {
-                        command.CommandText = sql;
-                        foreach (var p in parameters)
-                        {
-                            command.Parameters.AddWithValue(p.Key, p.Value ?? DBNull.Value);
-                        }
-                        using (var reader = command.ExecuteReader())
-                        {
-                            for (int i = 0; i < reader.FieldCount; i++)
-                            {
-                                names.Add(reader.GetName(i));
-                            }
-                            while (reader.Read())
-                            {
-                                var row = new object[reader.FieldCount];
-                                reader.GetValues(row);
-                                rows.Add(row);
-                            }
-                        }
-                    }
+                    rows = Databases.Rows(db, sql, parameters, names);
                 }
             }
             catch (SqliteException e)
