@@ -91,10 +91,11 @@ namespace SQLColumnSearch
         private void dgvResults_SelectionChanged(object sender, EventArgs e)
         {
             dgvRows.DataSource = null;
+            string query = dgvResults.SelectedRows.Count > 0 ? (string)dgvResults.SelectedRows[0].Cells[colQuery.Index].Value : null;
             // Only results with rows found carry the query that selects them.
-            if (dbsHandler.isConnected && dgvResults.SelectedRows.Count > 0 && !string.IsNullOrEmpty((string)dgvResults.SelectedRows[0].Cells[colQuery.Index].Value))
+            if (dbsHandler.isConnected && !string.IsNullOrEmpty(query))
             {
-                dgvRows.DataSource = dbsHandler.GetDataRowsDS(rddlDatabase.Text, (string)dgvResults.SelectedRows[0].Cells[colQuery.Index].Value, searchedValue).Tables[0];
+                dgvRows.DataSource = dbsHandler.GetDataRowsDS(rddlDatabase.Text, query, searchedValue).Tables[0];
             }
         }
     }
