@@ -3,6 +3,8 @@ namespace SQLColumnSearch
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Security.Cryptography;
+    using System.Text;
     using System.Xml.Serialization;
 
     public class DBServerInfo
@@ -25,6 +27,21 @@ namespace SQLColumnSearch
             Name = inName;
             User = iUser;
             Pwd = iPwd;
+        }
+
+        /// <summary>
+        /// Pwd as it is saved: encrypted for the current Windows user. Pwd itself is read from
+        /// files saved before, but never written.
+        /// </summary>
+        public string ProtectedPwd
+        {
+            get { return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Pwd), null, DataProtectionScope.CurrentUser)); }
+            set { Pwd = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(value), null, DataProtectionScope.CurrentUser)); }
+        }
+
+        public bool ShouldSerializePwd()
+        {
+            return false;
         }
     }
 

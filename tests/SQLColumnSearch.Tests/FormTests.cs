@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -80,6 +81,7 @@ namespace SQLColumnSearch.Tests
 
             Assert.True(dbsHandler.isConnected);
             Assert.True(DBServerNames.loadDBServerNamesFromFile().Exists(server.Name));
+            Assert.DoesNotContain(StandInServer.Password, File.ReadAllText(Configuration.AppDataFolderName + @"\DBServerNames.xml"));
             using (var dialog = new SelectServerForm())
             {
                 dialog.cboxServer.SelectedIndex = dialog.cboxServer.Items.IndexOf(server.Name);
