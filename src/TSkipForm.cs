@@ -82,8 +82,8 @@ namespace SQLColumnSearch
                 if (cboxlistTables.GetItemChecked(i))
                 {
                     // The label is the table key followed by " Row Count: n", so the text before
-                    // the first space is the key; "Orders Row Count: 42" gives "Orders".
-                    tostrip.Add(cboxlistTables.Items[i].ToString().Split(' ')[0]);
+                    // " Row Count: " is the key; "Order Lines Row Count: 42" gives "Order Lines".
+                    tostrip.Add(cboxlistTables.Items[i].ToString().Split(new[] { " Row Count: " }, StringSplitOptions.None)[0]);
                 }
             }
             // Only the checked entries are passed.

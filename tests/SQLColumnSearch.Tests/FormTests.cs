@@ -138,6 +138,13 @@ namespace SQLColumnSearch.Tests
             }
 
             Assert.Equal(new[] { "Orders" }, shop.TablesToSkip);
+            using (var dialog = new TSkipForm("Staff"))
+            {
+                dialog.Show();
+                dialog.cboxlistTables.SetItemChecked(dialog.cboxlistTables.Items.IndexOf("Pay Grades Row Count: 1"), true);
+                Press(dialog, "rbtnSave");
+            }
+            Assert.Equal(new[] { "Pay Grades" }, dbsHandler.MyDBServer[server.Name]["Staff"].TablesToSkip);
         }
 
         [Fact]
