@@ -405,7 +405,7 @@ namespace SQLColumnSearch
         public List<string> SearchForColumnValue(string SearchMode, bool useRegEx, bool showInvalid, bool showZero, bool showNotSupported, string colName, string colValue)
         {
             List<string> result = new List<string>();
-            SqlDataReader myReader;
+            SqlDataReader myReader = null;
             string cName;
             string sCntCommandString;
             string sSelCommandString;
@@ -421,6 +421,8 @@ namespace SQLColumnSearch
             // and surrounding spaces.
             cName = colName.ToLower().Trim();
             int iValue;
+            long lValue;
+            double dValue;
             // Evaluate the value based on the search mode
             Int32.TryParse(colValue, out iValue);
             sCntCommandString = string.Empty;
@@ -428,7 +430,7 @@ namespace SQLColumnSearch
             myType = string.Empty;
             foreach (KeyValuePair<string, TableInfo> tbl in Tables)
             {
-                if (!dbsHandler.Cancelled && !TablesToSkip.Contains(tbl.Key.ToString()) && SearchMode.Equals("value") || SearchMode.Equals("column"))
+                if (!dbsHandler.Cancelled && !TablesToSkip.Contains(tbl.Key.ToString()) && (SearchMode.Equals("value") || SearchMode.Equals("column")))
                 {
                     foreach (KeyValuePair<string, ColumnInfo> col in tbl.Value.Columns)
                     {
@@ -535,7 +537,11 @@ namespace SQLColumnSearch
                                                  || myType.Equals("float")
                                                  || myType.Equals("real"))
                                         {
-                                            if (!Int32.TryParse(colValue, out iValue))
+                                            // bigint takes a 64-bit whole number, the other whole-number
+                                            // types a 32-bit one, and the rest any number.
+                                            if (!(myType.Equals("bigint") ? Int64.TryParse(colValue, out lValue)
+                                                  : myType.EndsWith("int") ? Int32.TryParse(colValue, out iValue)
+                                                  : Double.TryParse(colValue, out dValue)))
                                             {
                                                 if (showInvalid)
                                                 {
@@ -616,6 +622,10 @@ namespace SQLColumnSearch
                                             result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, e.Message, string.Empty));
                                         }
                                         invalidCount += 1;
+                                        if (myReader != null)
+                                        {
+                                            myReader.Close();
+                                        }
                                         sCntCommandString = string.Empty;
                                         sSelCommandString = string.Empty;
                                     }

@@ -55,6 +55,7 @@ namespace SQLColumnSearch.Tests
             Assert.Equal(new[] { "2" }, Counts(shop.SearchForColumnValue("value", true, false, false, false, "^customer$", "ann%")));
             Assert.Equal(new[] { "Orders(U)|Total|money|8|1|SELECT * FROM [Shop].dbo.[Orders] (NOLOCK) WHERE [Total] = @value ORDER BY [Total]" },
                          shop.SearchForColumnValue("value", true, false, false, false, "^total$", "25"));
+            Assert.Equal(new[] { "1" }, Counts(shop.SearchForColumnValue("value", true, false, false, false, "^total$", "40.5")));
             Assert.Equal(new[] { "2" }, Counts(shop.SearchForColumnValue("value", true, false, false, false, "^placed$", "2024-03-01 00:00:00")));
         }
 
@@ -80,11 +81,12 @@ namespace SQLColumnSearch.Tests
         }
 
         [Fact]
-        public void SkippedTablesAndUnusedTypesAreLeftOutOfValueSearches()
+        public void SkippedTablesAreLeftOutOfSearchesAndUnusedTypesOutOfValueSearches()
         {
             DB shop = server.Connect("Shop");
 
             shop.SetTablesToSkip(new List<string> { "Orders" });
+            Assert.Equal(new[] { "Customers(U)|Name|varchar|40||" }, shop.SearchForColumnValue("column", true, false, false, false, "^(name|customer)$", string.Empty));
             Assert.Equal(new[] { "Customers(U)|Name|varchar|40|1|SELECT * FROM [Shop].dbo.[Customers] (NOLOCK) WHERE [Name] LIKE @value ORDER BY [Name]" },
                          shop.SearchForColumnValue("value", true, false, false, false, "^(name|customer)$", "Ann Lee"));
             shop.SetTypeToUse("varchar", false);
