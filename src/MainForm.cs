@@ -109,6 +109,7 @@ namespace SQLColumnSearch
 			if (dbsHandler.isConnected == false)
 			{
 				MessageBox.Show("Please connect to a database server first.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
 			}
 
 			// The dialog opens only when a database is selected and has searchable tables.
@@ -119,6 +120,7 @@ namespace SQLColumnSearch
 				// name.
 				tsf = new TSkipForm(sf.rddlDatabase.Text);
 				tsf.ShowDialog();
+				tsf.Dispose();
 			}
 		}
 
@@ -127,12 +129,14 @@ namespace SQLColumnSearch
 			if (dbsHandler.isConnected == false)
 			{
 				MessageBox.Show("Please connect to a database server first.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
 			}
 
 			if (sf.rddlDatabase.Text.Equals(string.Empty) == false && dbsHandler.MyDBServer[dbsHandler.MyDBSName][sf.rddlDatabase.Text].HasSearchableTables == true)
 			{
 				tuf = new TypeUseForm(sf.rddlDatabase.Text);
 				tuf.ShowDialog();
+				tuf.Dispose();
 			}
 		}
 
@@ -174,6 +178,7 @@ namespace SQLColumnSearch
 		{
 			MainAboutBox AB = new MainAboutBox();
 			AB.ShowDialog();
+			AB.Dispose();
 		}
 
 		private SelectServerForm ssf;
