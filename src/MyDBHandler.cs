@@ -227,15 +227,11 @@ namespace SQLColumnSearch
         public static DataSet GetDataRowsDS(string iDB, string iSQL, string iValue)
         {
             string connStr = MyDBServer[MyDBSName][iDB].ConnectionString;
-            int cmdType = (int)CommandType.Text;
-            string cmdText = iSQL;
-            DataSet returnValue;
             SqlParameter[] parms = new SqlParameter[] 
                     { 
                         new SqlParameter("@value", iValue) 
             	    };
-                    returnValue = SqlHelper.ExecuteDataset(connStr, (CommandType)cmdType, cmdText, parms);      
-            return returnValue;
+            return SqlHelper.ExecuteDataset(connStr, CommandType.Text, iSQL, parms);
         }
     }
 
