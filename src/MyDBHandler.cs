@@ -426,7 +426,7 @@ namespace SQLColumnSearch
             myType = string.Empty;
             foreach (KeyValuePair<string, TableInfo> tbl in Tables)
             {
-                if (!dbsHandler.Cancelled && !TablesToSkip.Contains(tbl.Key.ToString()) && (SearchMode.Equals("value") || SearchMode.Equals("column")))
+                if (!dbsHandler.Cancelled && !TablesToSkip.Contains(tbl.Key) && (SearchMode.Equals("value") || SearchMode.Equals("column")))
                 {
                     foreach (KeyValuePair<string, ColumnInfo> col in tbl.Value.Columns)
                     {
@@ -442,7 +442,6 @@ namespace SQLColumnSearch
                                 {
                                     colIsOK = true;
                                 }
-                                r = null;
                             }
                             else
                             {
@@ -466,7 +465,7 @@ namespace SQLColumnSearch
                             {
                                 if (SearchMode.Equals("column"))
                                 {
-                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, string.Empty, string.Empty)); 
+                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, string.Empty, string.Empty)); 
                                     foundCount += 1;
                                 }
                                 else if (SearchMode.Equals("value"))
@@ -480,7 +479,7 @@ namespace SQLColumnSearch
                                             {
                                                 if (showInvalid)
                                                 {
-                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, "Invalid Date Value", string.Empty));
+                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, "Invalid Date Value", string.Empty));
                                                 }
                                                 invalidCount += 1;
                                             }
@@ -508,7 +507,7 @@ namespace SQLColumnSearch
                                                 {
                                                     if (showInvalid)
                                                     {
-                                                        result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, "Invalid Bit Value", string.Empty));  
+                                                        result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, "Invalid Bit Value", string.Empty));  
                                                     }
                                                     invalidCount += 1;
                                                 }
@@ -517,7 +516,7 @@ namespace SQLColumnSearch
                                             {
                                                 if (showInvalid)
                                                 {
-                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, "Invalid Bit Value", string.Empty));  
+                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, "Invalid Bit Value", string.Empty));  
                                                 }
                                                 invalidCount += 1;
                                             }   
@@ -541,7 +540,7 @@ namespace SQLColumnSearch
                                             {
                                                 if (showInvalid)
                                                 {
-                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, "Invalid Numeric Value", string.Empty));  
+                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, "Invalid Numeric Value", string.Empty));  
                                                 }
                                                 invalidCount += 1;
                                             } 
@@ -569,7 +568,7 @@ namespace SQLColumnSearch
                                         {
                                             if (showNotSupported)
                                             {
-                                                result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, "Type Not Supported", string.Empty));  
+                                                result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, "Type Not Supported", string.Empty));  
                                             }
                                             notSupportedCount += 1;
                                         }
@@ -592,13 +591,13 @@ namespace SQLColumnSearch
                                                 {
                                                     if (showZero)
                                                     {
-                                                        result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, "0", string.Empty));
+                                                        result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, "0", string.Empty));
                                                     }
                                                     zeroCount += 1;
                                                 }
                                                 else
                                                 {
-                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, myReader["rCount"].ToString(), sSelCommandString));
+                                                    result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, myReader["rCount"].ToString(), sSelCommandString));
                                                     foundCount += 1;
                                                 }
                                             }
@@ -615,7 +614,7 @@ namespace SQLColumnSearch
                                         // as invalid, and the search moves on to the next column.
                                         if (showInvalid)
                                         {
-                                            result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type.ToString()), col.Key, col.Value.Type, col.Value.Length, e.Message, string.Empty));
+                                            result.Add(string.Format("{0}|{1}|{2}|{3}|{4}|{5}", string.Format("{0}({1})", tbl.Key, tbl.Value.Type), col.Key, col.Value.Type, col.Value.Length, e.Message, string.Empty));
                                         }
                                         invalidCount += 1;
                                         if (myReader != null)
