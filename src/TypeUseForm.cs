@@ -16,7 +16,7 @@ namespace SQLColumnSearch
         /// <summary>
         /// New instance.
         /// </summary>
-        /// <param name="iDBName">Database Str to operate in</param>
+        /// <param name="iDBName">Name of the database to operate in</param>
         public TypeUseForm(string iDBName)
         {
             InitializeComponent();
